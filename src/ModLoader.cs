@@ -24,13 +24,15 @@ namespace ModLoader {
         public void Start() {
             Directory.CreateDirectory(Application.dataPath + MODS_PATH);
             foreach (string file in Directory.GetFiles(Application.dataPath + MODS_PATH, "*.dll")) {
-                // LoadFrom keeps each library loaded for the process lifetime; a file that is not
-                // a valid assembly throws here and stops loading the rest.
-                Assembly assembly = Assembly.LoadFrom(file);
-                Type type = assembly.GetType("Mod.Main");
-                if (type == null || type.GetMethod("Start") == null) continue;
-                // Needs a public parameterless constructor and a parameterless Start.
-                type.GetMethod("Start").Invoke(Activator.CreateInstance(type), null);
+                try {
+                    // LoadFrom keeps each library loaded for the process lifetime; a file that is not
+                    // a valid assembly throws here and is skipped.
+                    Assembly assembly = Assembly.LoadFrom(file);
+                    Type type = assembly.GetType("Mod.Main");
+                    if (type == null || type.GetMethod("Start") == null) continue;
+                    // Needs a public parameterless constructor and a parameterless Start.
+                    type.GetMethod("Start").Invoke(Activator.CreateInstance(type), null);
+                } catch { }
             }
         }
     }

@@ -11,6 +11,7 @@ public class LoaderTests {
         Directory.CreateDirectory(mods);
         File.Copy(typeof(Mod.Main).Assembly.Location, mods + "Mod.dll");
         File.Copy(typeof(UnityEngine.Object).Assembly.Location, mods + "UnityEngine.dll");
+        File.WriteAllText(mods + "Bad.dll", "");
         UnityEngine.Application.dataPath = data;
         ModLoader.Main.Start();
         ModLoader.Main.Start();
